@@ -345,6 +345,7 @@ public class RandomPlay : MonoBehaviour
             else
             {
                 this.tries -= 1;
+                this.Txttries.text = "Tries Left " + this.tries.ToString();
                 this.msg.text = "try again";
             }
 
