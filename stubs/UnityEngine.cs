@@ -11,7 +11,7 @@ namespace UnityEngine
 
     public class GameObject
     {
-        public bool activeSelf { get; private set; }
+        public bool activeSelf { get; private set; } = true;
 
         public void SetActive(bool value)
         {
