@@ -55,9 +55,10 @@ public class Player
     {
         SceneManager.loading = null;
         this.scene = scene;
-        this.behaviour = (MonoBehaviour)Activator.CreateInstance(Player.Scenes[scene]);
+        Type type = Player.Scenes[scene];
+        this.behaviour = (MonoBehaviour)Activator.CreateInstance(type);
         this.fields = new Dictionary<string, object>();
-        foreach (FieldInfo field in Player.Scenes[scene].GetFields(Player.Members))
+        foreach (FieldInfo field in type.GetFields(Player.Members))
         {
             if (Player.Widgets.Contains(field.FieldType) && (field.IsPublic || field.IsDefined(typeof(SerializeField))))
             {
@@ -67,8 +68,8 @@ public class Player
         }
         // the play-again button waits hidden for a win
         (this.fields.GetValueOrDefault("btn") as GameObject)?.SetActive(false);
-        Player.Scenes[scene].GetMethod("Awake", Player.Members)?.Invoke(this.behaviour, null);
-        Player.Scenes[scene].GetMethod("Start", Player.Members)?.Invoke(this.behaviour, null);
+        type.GetMethod("Awake", Player.Members)?.Invoke(this.behaviour, null);
+        type.GetMethod("Start", Player.Members)?.Invoke(this.behaviour, null);
     }
 
     public void Click(string line)
