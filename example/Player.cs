@@ -84,8 +84,9 @@ public class Player
         object[] typed = null;
         if (method.GetParameters().Length == 1)
         {
-            typed = new object[] { words.Length > 1 ? words[1] : "" };
-            ((InputField)this.fields["input"]).text = (string)typed[0];
+            string input = words.Length > 1 ? words[1] : "";
+            ((InputField)this.fields["input"]).text = input;
+            typed = new object[] { input };
         }
         method.Invoke(this.behaviour, typed);
         if (SceneManager.loading != null)
